@@ -7,33 +7,34 @@ using System.Windows.Forms;
 
 namespace MotornoisePitchFlattener
 {
+    //-- WAVEヘッダ構造体
+    internal struct WavHeader
+    {
+        /// <summary>
+        /// The fields are read and written in this order, which matches a 44-byte header with
+        /// the fmt chunk followed directly by the data chunk.
+        /// </summary>
+        public byte[] riffID;
+        public uint size;
+        public byte[] wavID;
+        public byte[] fmtID;
+        public uint fmtSize;
+        public ushort format;
+        public ushort channels;
+        public uint sampleRate;
+        public uint bytePerSec;
+        public ushort blockSize;
+        public ushort bit;
+        public byte[] dataID;
+        public uint dataSize;
+    }
+
     /// <summary>
     /// Holds one loaded file, its flattened and mirrored result, and loop playback. The expected
     /// order is Load, then CheckModifyParams, then Modify, then Save or SoundPlayLooping.
     /// </summary>
     class WavIO
     {
-        //-- WAVEヘッダ構造体
-        private struct WavHeader
-        {
-            /// <summary>
-            /// The fields are read and written in this order, which matches a 44-byte header with
-            /// the fmt chunk followed directly by the data chunk.
-            /// </summary>
-            public byte[] riffID;
-            public uint size;
-            public byte[] wavID;
-            public byte[] fmtID;
-            public uint fmtSize;
-            public ushort format;
-            public ushort channels;
-            public uint sampleRate;
-            public uint bytePerSec;
-            public ushort blockSize;
-            public ushort bit;
-            public byte[] dataID;
-            public uint dataSize;
-        }
         #region フィールド
         //初期化用
         private WavHeader Header;
