@@ -270,15 +270,15 @@ namespace PitchComparer
 
 		// スペクトログラムのビットマップを描画する
 		private Bitmap drawSpectrogram(int sample, int width, double[] normPowerList, Color dark, Color light) {
-			var bmp = new Bitmap(width, sample / 2, PixelFormat.Format24bppRgb);
+			var bmp = new Bitmap(width, sample / 2, PixelFormat.Format32bppRgb);
 			var rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
 			var bmpData = bmp.LockBits(rect, ImageLockMode.ReadWrite, bmp.PixelFormat);
 
 			var ptr = bmpData.Scan0;
 			var bytes = Math.Abs(bmpData.Stride) * bmp.Height;
 			var pixels = new byte[bytes];
-			// The whole locked buffer, padding included, is copied out and back so the padding
-			// bytes are written back as they were.
+			// The whole locked buffer is copied out and back so the fourth byte of each pixel is
+			// written back as it was.
 			Marshal.Copy(ptr, pixels, 0, bytes);
 
 			int w = bmpData.Width;
@@ -286,14 +286,13 @@ namespace PitchComparer
 			int stride = bmpData.Stride;
 			Parallel.For(0, w, delegate(int x) {
 				for (int y = 0; y < h; y++) {
-					// Stride can be larger than 3 * width because rows are padded, so rows are
-					// addressed by stride, not width.
-					int si = y * stride + 3 * x;
+					// Rows are addressed by stride, the length of one row in the locked buffer.
+					int si = y * stride + 4 * x;
 					// normPowerList is frame-major (x * h + bin), and the row is flipped so bin 0,
 					// the lowest frequency, is at the bottom.
 					int k = x * h + (h - 1 - y);
 					Color color = getPixelColor(normPowerList[k], dark, light);
-					// 24bpp pixels are stored in memory as B, G, R.
+					// 32bpp pixels are stored in memory as B, G, R and an unused fourth byte.
 					pixels[si + 0] = color.B;
 					pixels[si + 1] = color.G;
 					pixels[si + 2] = color.R;
@@ -311,7 +310,7 @@ namespace PitchComparer
 				return bmp;
 			}
 			else {
-				var scaledBmp = new Bitmap((int)(bmp.Width * horizontalScale), (int)(bmp.Height * verticalScale), PixelFormat.Format24bppRgb);
+				var scaledBmp = new Bitmap((int)(bmp.Width * horizontalScale), (int)(bmp.Height * verticalScale), PixelFormat.Format32bppRgb);
 				Graphics g = Graphics.FromImage(scaledBmp);
 				g.InterpolationMode = InterpolationMode.High;
 				g.DrawImage(bmp, 0, 0, scaledBmp.Width, scaledBmp.Height);
@@ -570,7 +569,9 @@ namespace PitchComparer
 								octaveDiff = -octaveDiff;
 							}
 
-							OnOctaveDiffComputed(this, EventArgs.Empty);
+							if (OnOctaveDiffComputed != null) {
+								OnOctaveDiffComputed(this, EventArgs.Empty);
+							}
 						}
 					}
 				}
