@@ -134,6 +134,8 @@ namespace PitchComparer
 			leftLightColor = SpectrogramSettings.Default.LeftLightColor;
 			rightDarkColor = SpectrogramSettings.Default.RightDarkColor;
 			rightLightColor = SpectrogramSettings.Default.RightLightColor;
+			lChannelRadioButton.Checked = SpectrogramSettings.Default.IsLeftChannelSelected;
+			rChannelRadioButton.Checked = !SpectrogramSettings.Default.IsLeftChannelSelected;
 
 			brightness = (double)brightnessNud.Value;
 			dynamicRange = (double)dynamicRangeNud.Value;
