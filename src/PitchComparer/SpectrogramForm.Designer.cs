@@ -457,6 +457,9 @@ namespace PitchComparer
 			this.Name = "SpectrogramForm";
 			this.Text = "Pitch Comparer";
 			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.SpectrogramForm_DragEnter);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SpectrogramForm_FormClosing);
+			this.Resize += new System.EventHandler(this.SpectrogramForm_Resize);
+			this.Shown += new System.EventHandler(this.SpectrogramForm_Shown);
 			this.groupBox3.ResumeLayout(false);
 			this.groupBox3.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.brightnessNud)).EndInit();
