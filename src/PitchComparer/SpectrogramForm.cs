@@ -120,10 +120,6 @@ namespace PitchComparer
 		}
 
 		private void loadSettings() {
-			sample = SpectrogramSettings.Default.FftSample;
-			overlap = SpectrogramSettings.Default.FftOverlap;
-			currentWindowFunc = (WindowFunc)SpectrogramSettings.Default.FftWindow;
-
 			brightnessNud.Value = SpectrogramSettings.Default.Brightness;
 			dynamicRangeNud.Value = SpectrogramSettings.Default.DynamicRange;
 			gammaNud.Value = SpectrogramSettings.Default.Gamma;
@@ -140,6 +136,12 @@ namespace PitchComparer
 			brightness = (double)brightnessNud.Value;
 			dynamicRange = (double)dynamicRangeNud.Value;
 			gamma = (double)gammaNud.Value;
+
+			// Taken last: the redraws that the boxes above raise still draw the spectrum computed
+			// with the old FFT size.
+			sample = SpectrogramSettings.Default.FftSample;
+			overlap = SpectrogramSettings.Default.FftOverlap;
+			currentWindowFunc = (WindowFunc)SpectrogramSettings.Default.FftWindow;
 
 			setFftParamsText(sample, overlap, currentWindowFunc);
 		}
