@@ -45,6 +45,21 @@ namespace PitchComparer.Tests
             return path;
         }
 
+        /// <summary>
+        /// A shown form with a 1000 Hz tone in its first slot, after Listen and Stop.
+        /// </summary>
+        public static SpectrogramForm Listening()
+        {
+            var form = new SpectrogramForm();
+            form.Show();
+            var slot = Field<GroupBox>(form, "wavFileGroupBox").Controls.OfType<Element>().First();
+            Drop(Field<GroupBox>(slot, "groupBox"), WriteWav(44100, 20000));
+            Field<Button>(form, "listenButton").PerformClick();
+            // With no sound card, Mono's looping player keeps a core busy until Stop.
+            Field<Button>(form, "stopButton").PerformClick();
+            return form;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
