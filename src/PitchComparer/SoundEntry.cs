@@ -1,3 +1,5 @@
+using MotornoisePitchFlattener;
+
 namespace PitchComparer
 {
     /// <summary>
@@ -18,7 +20,15 @@ namespace PitchComparer
 
         bool LoadMethod(string path)
         {
-            return true;
+            try
+            {
+                this.buffer = new WaveModifier(path);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         public bool Enabled { get; set; }

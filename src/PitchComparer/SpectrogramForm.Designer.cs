@@ -45,6 +45,7 @@ namespace PitchComparer
 			this.stopButton = new System.Windows.Forms.Button();
 			this.button1 = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
+			this.loadButton = new System.Windows.Forms.Button();
 			this.panel = new BveTool.ScrollPanel();
 			this.pictureBox = new System.Windows.Forms.PictureBox();
 			this.groupBox3.SuspendLayout();
@@ -402,6 +403,17 @@ namespace PitchComparer
 			this.button2.UseVisualStyleBackColor = true;
 			this.button2.Visible = false;
 			// 
+			// loadButton
+			// 
+			this.loadButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.loadButton.Location = new System.Drawing.Point(555, 357);
+			this.loadButton.Name = "loadButton";
+			this.loadButton.Size = new System.Drawing.Size(57, 23);
+			this.loadButton.TabIndex = 19;
+			this.loadButton.Text = "Load";
+			this.loadButton.UseVisualStyleBackColor = true;
+			this.loadButton.Click += new System.EventHandler(this.loadButton_Click);
+			// 
 			// panel
 			// 
 			this.panel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
@@ -441,6 +453,7 @@ namespace PitchComparer
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(624, 442);
 			this.Controls.Add(this.wavFileGroupBox);
+			this.Controls.Add(this.loadButton);
 			this.Controls.Add(this.button2);
 			this.Controls.Add(this.button1);
 			this.Controls.Add(this.stopButton);
@@ -513,5 +526,6 @@ namespace PitchComparer
 		private System.Windows.Forms.Button stopButton;
 		private System.Windows.Forms.Button button1;
 		private System.Windows.Forms.Button button2;
+		private System.Windows.Forms.Button loadButton;
 	}
 }
