@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using MotornoisePitchFlattener;
 using Xunit;
 
 namespace PitchComparer.Tests
@@ -24,8 +25,8 @@ namespace PitchComparer.Tests
             Assert.NotEqual(before, ((Bitmap)picture.Image).GetPixel(10, 2040));
 
             TestHelpers.Field<RadioButton>(form, "rChannelRadioButton").Checked = true;
-            Assert.Same(TestHelpers.Field<object>(form, "waveContainer").GetType().GetProperty("RightWaveData")
-                .GetValue(TestHelpers.Field<object>(form, "waveContainer")), TestHelpers.Field<object>(form, "waveData"));
+            Assert.Same(TestHelpers.Field<WaveContainer>(form, "waveContainer").RightWaveData,
+                TestHelpers.Field<object>(form, "waveData"));
 
             form.Width += 300;
             Assert.Equal((panel.ClientSize.Width - picture.Width) / 2, picture.Left);
