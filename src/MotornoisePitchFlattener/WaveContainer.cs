@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Media;
+using System.Threading;
 
 namespace MotornoisePitchFlattener
 {
@@ -16,6 +17,8 @@ namespace MotornoisePitchFlattener
         //試聴用
         private MemoryStream listenStream;
         private SoundPlayer player;
+        private Thread loop;
+        private volatile bool looping;
 
         public WavHeader Header { get { return header; } }
         public List<short> LeftWaveData { get { return lDataList; } }
@@ -99,7 +102,8 @@ namespace MotornoisePitchFlattener
         }
 
         /// <summary>
-        /// Builds the whole wave in memory and plays it in a loop until Stop.
+        /// Builds the whole wave in memory and plays it over and over on a thread of its own, which
+        /// Stop waits for.
         /// </summary>
         public void PlayLooping()
         {
@@ -129,7 +133,17 @@ namespace MotornoisePitchFlattener
             listenStream.Seek(0, SeekOrigin.Begin);
 
             player = new SoundPlayer(listenStream);
-            player.PlayLooping();
+            player.Load();
+            looping = true;
+            loop = new Thread(() =>
+            {
+                while (looping)
+                {
+                    player.PlaySync();
+                }
+            });
+            loop.IsBackground = true;
+            loop.Start();
         }
 
         /// <summary>
@@ -141,7 +155,14 @@ namespace MotornoisePitchFlattener
             {
                 return;
             }
-            player.Stop();
+            looping = false;
+            // A Stop that comes before PlaySync has begun is undone by it (Mono's SoundPlayer), so
+            // it is repeated until the loop has ended.
+            do
+            {
+                player.Stop();
+            }
+            while (!loop.Join(10));
             player.Dispose();
             listenStream.Dispose();
             player = null;

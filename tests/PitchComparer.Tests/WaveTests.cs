@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Media;
+using System.Threading;
 using System.Windows.Forms;
 using MotornoisePitchFlattener;
 using Xunit;
@@ -110,6 +112,10 @@ namespace PitchComparer.Tests
             Assert.Equal(44 + 999 * 4, new FileInfo(once).Length);
 
             io.SoundPlayLooping();
+            // Mono's player, started on another thread, loses a Stop that comes before it plays.
+            var player = TestHelpers.Field<SoundPlayer>(io, "player");
+            while (!player.IsLoadCompleted) Thread.Sleep(10);
+            Thread.Sleep(200);
             io.SoundStop();
         }
 
