@@ -27,6 +27,40 @@ namespace MotornoisePitchFlattener
         public ushort bit;
         public byte[] dataID;
         public uint dataSize;
+
+        public void Read(BinaryReader br)
+        {
+            riffID = br.ReadBytes(4);
+            size = br.ReadUInt32();
+            wavID = br.ReadBytes(4);
+            fmtID = br.ReadBytes(4);
+            fmtSize = br.ReadUInt32();
+            format = br.ReadUInt16();
+            channels = br.ReadUInt16();
+            sampleRate = br.ReadUInt32();
+            bytePerSec = br.ReadUInt32();
+            blockSize = br.ReadUInt16();
+            bit = br.ReadUInt16();
+            dataID = br.ReadBytes(4);
+            dataSize = br.ReadUInt32();
+        }
+
+        public void Write(BinaryWriter bw)
+        {
+            bw.Write(riffID);
+            bw.Write(size);
+            bw.Write(wavID);
+            bw.Write(fmtID);
+            bw.Write(fmtSize);
+            bw.Write(format);
+            bw.Write(channels);
+            bw.Write(sampleRate);
+            bw.Write(bytePerSec);
+            bw.Write(blockSize);
+            bw.Write(bit);
+            bw.Write(dataID);
+            bw.Write(dataSize);
+        }
     }
 
     /// <summary>
@@ -73,19 +107,7 @@ namespace MotornoisePitchFlattener
             {
                 try
                 {
-                    Header.riffID = br.ReadBytes(4);
-                    Header.size = br.ReadUInt32();
-                    Header.wavID = br.ReadBytes(4);
-                    Header.fmtID = br.ReadBytes(4);
-                    Header.fmtSize = br.ReadUInt32();
-                    Header.format = br.ReadUInt16();
-                    Header.channels = br.ReadUInt16();
-                    Header.sampleRate = br.ReadUInt32();
-                    Header.bytePerSec = br.ReadUInt32();
-                    Header.blockSize = br.ReadUInt16();
-                    Header.bit = br.ReadUInt16();
-                    Header.dataID = br.ReadBytes(4);
-                    Header.dataSize = br.ReadUInt32();
+                    Header.Read(br);
 
                     if (Header.bit != 16 || Header.channels != 2)
                     {
@@ -261,19 +283,7 @@ namespace MotornoisePitchFlattener
             {
                 try
                 {
-                    bw.Write(Header.riffID);
-                    bw.Write(Header.size);
-                    bw.Write(Header.wavID);
-                    bw.Write(Header.fmtID);
-                    bw.Write(Header.fmtSize);
-                    bw.Write(Header.format);
-                    bw.Write(Header.channels);
-                    bw.Write(Header.sampleRate);
-                    bw.Write(Header.bytePerSec);
-                    bw.Write(Header.blockSize);
-                    bw.Write(Header.bit);
-                    bw.Write(Header.dataID);
-                    bw.Write(Header.dataSize);
+                    Header.Write(bw);
                     // A channel shorter than the frame count is padded with zeros.
                     for (int i = 0; i < Header.dataSize / Header.blockSize; i++)
                     {
@@ -328,19 +338,7 @@ namespace MotornoisePitchFlattener
 
         private void createOutputBuffer(BinaryWriter bw)
         {
-            bw.Write(Header.riffID);
-            bw.Write(Header.size);
-            bw.Write(Header.wavID);
-            bw.Write(Header.fmtID);
-            bw.Write(Header.fmtSize);
-            bw.Write(Header.format);
-            bw.Write(Header.channels);
-            bw.Write(Header.sampleRate);
-            bw.Write(Header.bytePerSec);
-            bw.Write(Header.blockSize);
-            bw.Write(Header.bit);
-            bw.Write(Header.dataID);
-            bw.Write(Header.dataSize);
+            Header.Write(bw);
             for (int i = 0; i < Header.dataSize / Header.blockSize; i++)
             {
                 if (i < lNewDataList.Count)

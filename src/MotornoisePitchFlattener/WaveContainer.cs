@@ -58,19 +58,7 @@ namespace MotornoisePitchFlattener
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             using (BinaryReader br = new BinaryReader(fs))
             {
-                header.riffID = br.ReadBytes(4);
-                header.size = br.ReadUInt32();
-                header.wavID = br.ReadBytes(4);
-                header.fmtID = br.ReadBytes(4);
-                header.fmtSize = br.ReadUInt32();
-                header.format = br.ReadUInt16();
-                header.channels = br.ReadUInt16();
-                header.sampleRate = br.ReadUInt32();
-                header.bytePerSec = br.ReadUInt32();
-                header.blockSize = br.ReadUInt16();
-                header.bit = br.ReadUInt16();
-                header.dataID = br.ReadBytes(4);
-                header.dataSize = br.ReadUInt32();
+                header.Read(br);
 
                 if (header.bit != 16 || header.channels != 2)
                 {
@@ -110,19 +98,7 @@ namespace MotornoisePitchFlattener
             UpdateHeader();
             listenStream = new MemoryStream();
             BinaryWriter bw = new BinaryWriter(listenStream);
-            bw.Write(header.riffID);
-            bw.Write(header.size);
-            bw.Write(header.wavID);
-            bw.Write(header.fmtID);
-            bw.Write(header.fmtSize);
-            bw.Write(header.format);
-            bw.Write(header.channels);
-            bw.Write(header.sampleRate);
-            bw.Write(header.bytePerSec);
-            bw.Write(header.blockSize);
-            bw.Write(header.bit);
-            bw.Write(header.dataID);
-            bw.Write(header.dataSize);
+            header.Write(bw);
             // A channel shorter than the other is padded with zeros.
             for (int i = 0; i < header.dataSize / 4; i++)
             {
