@@ -1,5 +1,10 @@
 using System;
+using System.Configuration;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ExtendedControls;
 using PitchComparer.Properties;
@@ -26,6 +31,23 @@ namespace PitchComparer.Tests
             SpectrogramSettings.Default.Reload();
             Assert.Equal(3.5m, SpectrogramSettings.Default.Gamma);
             SpectrogramSettings.Default.Reset();
+        }
+
+        [Fact]
+        public void FirstStartWithNoSettingsFileTakesAndSavesTheDefaultColours()
+        {
+            // Mono's settings provider keeps user.config elsewhere than ConfigurationManager says,
+            // and knows where only once a setting has been read.
+            _ = SpectrogramSettings.Default.IsUpgrade;
+            string path = (string)typeof(LocalFileSettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider")
+                .GetProperty("UserLocalFullPath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            File.Delete(path);
+            SpectrogramSettings.Default.Reload();
+
+            var form = new SpectrogramForm();
+            Assert.Equal(Color.FromArgb(0, 0, 192), TestHelpers.Field<Color>(form, "leftDarkColor"));
+            Assert.Matches(new Regex(@"name=""LeftDarkColor""[^>]*>\s*<value>0, 0, 192</value>"), File.ReadAllText(path));
+            form.Dispose();
         }
 
         [Fact]
