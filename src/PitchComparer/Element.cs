@@ -110,9 +110,7 @@ namespace PitchComparer
                         MessageBox.Show("読み込もうとしている音声ファイルのサイズが大きいです。続行しますか？", "確認",
                         MessageBoxButtons.YesNo) == DialogResult.No) return;
                     this.originalWav = new WaveModifier(path);
-                    // This first modulation passes the pitch value unscaled by the sample rate, so
-                    // the result can differ from a later DoPitchModulation call on the same file.
-                    this.modifiedWav = this.originalWav.PitchModulation((double)this.pitchNumericUpDown.Value);
+                    this.DoPitchModulation();
 
                     this.groupBox.Text = Path.GetFileName(path);
                     // This goes through the Enabled override below, which also disables the clear
@@ -124,8 +122,9 @@ namespace PitchComparer
             }
             catch
             {
-                this.clearButton.Text = this.clearButtonTextDisabled;
-                this.clearButton.Enabled = false;
+                // The slot keeps what it had, so the button follows its state.
+                this.toggleClearButtonText();
+                this.clearButton.Enabled = this.enabled;
             }
         }
 
@@ -174,7 +173,7 @@ namespace PitchComparer
 
         private void clearButton_Click(object sender, EventArgs e)
         {
-            this.groupBox.Text = "Unused";
+            this.groupBox.Text = this.unusedText;
             this.originalWav = null;
             this.modifiedWav = null;
             this.Enabled = false;

@@ -107,7 +107,10 @@ namespace PitchComparer
                     {
                         var origin = (ElementNew)s;
                         if (this.Controls.Contains(origin))
+                        {
                             this.Controls.Remove(origin);
+                            origin.Dispose();
+                        }
                     }
                     if (this.CollectionChanged != null) this.CollectionChanged(this, EventArgs.Empty);
                 };

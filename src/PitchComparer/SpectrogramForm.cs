@@ -163,7 +163,7 @@ namespace PitchComparer
 
 		internal new void Show(WaveContainer wc) {
 			if (!Visible) {
-				if (wc == null || waveContainer == null) {
+				if (wc == null) {
 					base.Show();
 					return;
 				}
@@ -421,14 +421,18 @@ namespace PitchComparer
 				return;
 			}
 
-			bitmap = drawSpectrogram(sample, bmpWidth, normPowerList, dark, light);
-			bitmap = scalingSpectrogram(bitmap);
+			// The bitmap shown so far, and an unscaled one that scaling replaced, are released.
+			Bitmap previous = bitmap;
+			Bitmap unscaled = drawSpectrogram(sample, bmpWidth, normPowerList, dark, light);
+			bitmap = scalingSpectrogram(unscaled);
+			if (bitmap != unscaled) unscaled.Dispose();
 			drawXorLine.Bitmap = bitmap;
 			drawXorLine.Reset();
 
 			// 再書く前の見えてる部分が中心になるよう座標調整
 			Point np = getNewAutoScrollPos();
 			pictureBox.Image = bitmap;
+			if (previous != null) previous.Dispose();
 			centeringPictureBox();
 			// On the first draw after loading a file, the view goes to the bottom. After that, the
 			// previous centre is kept.
@@ -690,7 +694,7 @@ namespace PitchComparer
 
 		// プログラムの表示を破棄せず隠すだけ
 		private void SpectrogramForm_FormClosing(object sender, FormClosingEventArgs e) {
-			SpectrogramSettings.Default.Width = bmpWidth;
+			SpectrogramSettings.Default.Width = Width;
 			SpectrogramSettings.Default.Height = Height;
 			SpectrogramSettings.Default.FftSample = sample;
 			SpectrogramSettings.Default.FftOverlap = overlap;

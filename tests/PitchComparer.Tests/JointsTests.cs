@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MotornoisePitchFlattener;
 using Xunit;
 
 namespace PitchComparer.Tests
@@ -37,6 +38,12 @@ namespace PitchComparer.Tests
             Assert.NotNull(picture.Image);
             Assert.Equal(2048, picture.Image.Height);
             form.Dispose();
+
+            // A form that never loaded a container draws the one it is shown with.
+            var shown = new SpectrogramForm();
+            shown.Show(new WaveContainer(TestHelpers.WriteWav(44100, 20000)));
+            Assert.NotNull(TestHelpers.Field<PictureBox>(shown, "pictureBox").Image);
+            shown.Dispose();
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace PitchComparer.Tests
             SpectrogramForm form = TestHelpers.Listening();
             var picture = TestHelpers.Field<PictureBox>(form, "pictureBox");
             var panel = TestHelpers.Field<Panel>(form, "panel");
-            var first = (Bitmap)picture.Image;
+            Size first = picture.Image.Size;
 
             TestHelpers.Field<ComboBox>(form, "horizontalScaleComboBox").SelectedIndex = 3;
             Assert.Equal(first.Width * 2, picture.Image.Width);

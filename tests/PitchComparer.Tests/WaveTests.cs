@@ -72,6 +72,8 @@ namespace PitchComparer.Tests
             Element[] slots = Slots(form);
             TestHelpers.Drop(TestHelpers.Field<GroupBox>(slots[0], "groupBox"), TestHelpers.WriteWav(44100, 20000));
             TestHelpers.Drop(TestHelpers.Field<GroupBox>(slots[2], "groupBox"), TestHelpers.WriteWav(48000, 20000));
+            // Dropped at pitch 1.000, the 48000 Hz file is already stepped by 48000 / 44100.
+            Assert.Equal(18375, slots[2].ModifiedWav.LeftWaveData.Count);
             slots[2].PitchValue = 2;
             listen.PerformClick();
 
