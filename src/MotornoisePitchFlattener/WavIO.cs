@@ -395,7 +395,8 @@ namespace MotornoisePitchFlattener
                 }
                 catch { }
             }
-            return output;
+            // Overshoot past the 16-bit range is clamped, so the callers' cast does not wrap it.
+            return Math.Max(short.MinValue, Math.Min(short.MaxValue, output));
         }
     }
 }

@@ -257,7 +257,8 @@ namespace MotornoisePitchFlattener
                 }
                 catch { }
             }
-            return output;
+            // Overshoot past the 16-bit range is clamped, so the callers' cast does not wrap it.
+            return Math.Max(short.MinValue, Math.Min(short.MaxValue, output));
         }
 
         public static double LanczosResample(double x, List<short> s, int a)
@@ -279,7 +280,7 @@ namespace MotornoisePitchFlattener
                     }
                     catch { }
                 });
-            return output;
+            return Math.Max(short.MinValue, Math.Min(short.MaxValue, output));
         }
     }
 }
