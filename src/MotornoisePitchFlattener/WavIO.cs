@@ -192,17 +192,12 @@ namespace MotornoisePitchFlattener
             } while (t < maxT);
             bw.ReportProgress(100);
 
-            double temp = 0;
-
             // Taken before the appends so the reversed indices refer only to the forward part.
             int maxLength = Math.Min(lNewDataList.Count, rNewDataList.Count) - 1;
             for (int i = 0; i < maxLength + 1; i++)
             {
-                temp = lNewDataList[maxLength - i];
-                lNewDataList.Add((short)temp);
-
-                temp = rNewDataList[maxLength - i];
-                rNewDataList.Add((short)temp);
+                lNewDataList.Add(lNewDataList[maxLength - i]);
+                rNewDataList.Add(rNewDataList[maxLength - i]);
             }
         }
 
@@ -232,16 +227,11 @@ namespace MotornoisePitchFlattener
                 iT = (int)t;
             } while (t < maxT);
 
-            double temp = 0;
-
             int maxLength = Math.Min(lNewDataList.Count, rNewDataList.Count) - 1;
             for (int i = 0; i < maxLength + 1; i++)
             {
-                temp = lNewDataList[maxLength - i];
-                lNewDataList.Add((short)temp);
-
-                temp = rNewDataList[maxLength - i];
-                rNewDataList.Add((short)temp);
+                lNewDataList.Add(lNewDataList[maxLength - i]);
+                rNewDataList.Add(rNewDataList[maxLength - i]);
             }
         }
 
