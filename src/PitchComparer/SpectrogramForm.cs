@@ -254,7 +254,7 @@ namespace PitchComparer
 			double max = brightness + dynamicRange / 2;
 			double min = brightness - dynamicRange / 2;
 			var normPowerList = new double[powerList.Length];
-			var gammaCollection = 1.0 / gamma;
+			var gammaCorrection = 1.0 / gamma;
 
 			// Levels are in log10 units of magnitude, so the range max - min always equals
 			// dynamicRange. Example: centre -0.5 and range 3 give min -2 and max 1, magnitudes
@@ -266,7 +266,7 @@ namespace PitchComparer
 				v = (v - min) / (max - min); // 0 - 1 に正規化
 				// Raising to 1/gamma lifts the dark end when gamma > 1. Example: gamma 2 maps 0.25
 				// to 0.5.
-				v = Math.Pow(v, gammaCollection); // ガンマ補正
+				v = Math.Pow(v, gammaCorrection); // ガンマ補正
 				normPowerList[i] = v;
 			});
 			return normPowerList;
@@ -478,8 +478,7 @@ namespace PitchComparer
 				// view after zooming.
 				var p1 = new Point(p0.X * bitmap.Width / pictureBox.Width,
 				                   p0.Y * bitmap.Height / pictureBox.Height);
-				var toReturn = new Point(p1.X - (panel.ClientSize.Width / 2), p1.Y - (panel.ClientSize.Height / 2));
-				return toReturn;
+				return new Point(p1.X - (panel.ClientSize.Width / 2), p1.Y - (panel.ClientSize.Height / 2));
 			}
 			// A large Y is clamped by the panel to its maximum, which scrolls to the bottom, where
 			// the low frequencies are.
@@ -564,13 +563,13 @@ namespace PitchComparer
 							// Row to frequency: the bottom row is about 0 Hz and the top row is
 							// close to half the sample rate. The same mapping is used for the
 							// status bar below.
-							var p0Freq = (waveContainer.Header.sampleRate / 2.0) * (double)(pictureBox.Height - 1 - p0.Y) / (double)pictureBox.Height;
-							var p1Freq = (waveContainer.Header.sampleRate / 2.0) * (double)(pictureBox.Height - 1 - p1.Y) / (double)pictureBox.Height;
+							var p0Freq = (waveContainer.Header.sampleRate / 2.0) * (pictureBox.Height - 1 - p0.Y) / pictureBox.Height;
+							var p1Freq = (waveContainer.Header.sampleRate / 2.0) * (pictureBox.Height - 1 - p1.Y) / pictureBox.Height;
 							// The log2 ratio of the two frequencies is scaled by width / dx, which
 							// extends the dragged slope across the whole picture width, and the
 							// result is then halved. A drag with the same start and end X is
 							// skipped above, so dx is never zero here.
-							octaveDiff = Math.Log(p1Freq / p0Freq, 2) * ((double)pictureBox.Width / ((double)p1.X - (double)p0.X)) / 2;
+							octaveDiff = Math.Log(p1Freq / p0Freq, 2) * ((double)pictureBox.Width / (p1.X - p0.X)) / 2;
 							// The sign is flipped when the midpoint of the drag lies in the right
 							// half of the picture.
 							if (p0.X + p1.X > pictureBox.Width) {
@@ -592,10 +591,10 @@ namespace PitchComparer
 					// count divided by the sample rate, scaled by the cursor's fraction of the
 					// width. Only minutes, seconds and milliseconds are shown.
 					var tsp = new DateTime((long)(1e7 * waveContainer.LeftWaveData.Count
-					                              / (double)waveContainer.Header.sampleRate
+					                              / waveContainer.Header.sampleRate
 					                              * ((double)e.X / pictureBox.Width)));
 					double freq = (waveContainer.Header.sampleRate / 2.0)
-						* (double)(pictureBox.Height - 1 - e.Y) / (double)pictureBox.Height;
+						* (pictureBox.Height - 1 - e.Y) / pictureBox.Height;
 					timeToolStripStatusLabel.Text = "時間: " + tsp.ToString("mm:ss.fff");
 					freqToolStripStatusLabel.Text = "周波数: " + freq.ToString("0") + "[Hz]";
 					pitchToolStripStatusLabel.Text = "音高: " + getPitchString(freq);
